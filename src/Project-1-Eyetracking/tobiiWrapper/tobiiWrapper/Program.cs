@@ -41,7 +41,7 @@ namespace Interaction_Streams_101
             t.Elapsed += (_, __) => { returnValue = -1; };
             t.AutoReset = false; //no repeat
             t.Enabled = true;
-            while (returnValue == 0)
+            while (System.Threading.Volatile.Read(ref returnValue) == 0)
             {
                 
             }
