@@ -41,14 +41,14 @@ namespace Tobii.Interaction
         public void GazePoint(Action<double, double, double> handler)
         {
             var input = Console.In;
-            var c = CultureInfo.InvariantCulture;
+            var culture = CultureInfo.InvariantCulture;
             new Thread(() =>
             {
                 string line;
                 while ((line = input.ReadLine()) != null && !Streams.Disabled)
                 {
-                    var p = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                    handler(double.Parse(p[0], c), double.Parse(p[1], c), Environment.TickCount64);
+                    var point = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    handler(double.Parse(point[0], culture), double.Parse(point[1], culture), Environment.TickCount64);
                 }
             }) { IsBackground = true }.Start();
         }
